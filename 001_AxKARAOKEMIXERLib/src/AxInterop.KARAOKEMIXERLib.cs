@@ -1,6 +1,82 @@
 namespace AxKARAOKEMIXERLib
 {
     /// <summary>
+    /// Hosts the control on a form. Its methods are reached through GetOcx() as
+    /// KARAOKEMIXERLib.KaraokeMixer; its events come from the control through
+    /// AxKaraokeMixerEventMulticaster.
+    /// </summary>
+    [System.Windows.Forms.AxHost.ClsidAttribute("{ee04c854-5448-45d6-b5d2-1cbbcb83288b}")]
+    public class AxKaraokeMixer : System.Windows.Forms.AxHost
+    {
+        private AxKaraokeMixerEventMulticaster eventMulticaster;
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+
+        public AxKaraokeMixer() : base("ee04c854-5448-45d6-b5d2-1cbbcb83288b")
+        {
+        }
+
+        public event _DKaraokeMixerEvents_OnPlayingEventHandler OnPlaying;
+        public event System.EventHandler OnCompleted;
+        public event System.EventHandler DeviceChange;
+        public event _DKaraokeMixerEvents_OnBgRecordingEventHandler OnBgRecording;
+        public event System.EventHandler OnBgRecordingCompleted;
+
+        /// <summary>
+        /// AxHost calls this once it has created the control, and DetachSink before it releases it.
+        /// </summary>
+        protected override void CreateSink()
+        {
+            this.eventMulticaster = new AxKaraokeMixerEventMulticaster(this);
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(KARAOKEMIXERLib._DKaraokeMixerEvents));
+        }
+
+        protected override void DetachSink()
+        {
+            this.cookie.Disconnect();
+        }
+
+        internal void RaiseOnOnPlaying(object sender, _DKaraokeMixerEvents_OnPlayingEvent e)
+        {
+            if (this.OnPlaying != null)
+            {
+                this.OnPlaying(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnCompleted(object sender, System.EventArgs e)
+        {
+            if (this.OnCompleted != null)
+            {
+                this.OnCompleted(sender, e);
+            }
+        }
+
+        internal void RaiseOnDeviceChange(object sender, System.EventArgs e)
+        {
+            if (this.DeviceChange != null)
+            {
+                this.DeviceChange(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnBgRecording(object sender, _DKaraokeMixerEvents_OnBgRecordingEvent e)
+        {
+            if (this.OnBgRecording != null)
+            {
+                this.OnBgRecording(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnBgRecordingCompleted(object sender, System.EventArgs e)
+        {
+            if (this.OnBgRecordingCompleted != null)
+            {
+                this.OnBgRecordingCompleted(sender, e);
+            }
+        }
+    }
+
+    /// <summary>
     /// Carries the two arguments of the control's playing-progress callback to .NET handlers.
     /// </summary>
     public class _DKaraokeMixerEvents_OnPlayingEvent

@@ -365,4 +365,35 @@ namespace KARAOKEMIXERLib
     
     [ComVisible(false)]
     public delegate void _DKaraokeMixerEvents_OnBgRecordingCompletedEventHandler();
+    
+    /// <summary>
+    /// .NET events over the source interface: a subscription on a KaraokeMixer is handed to the
+    /// provider named here, which advises a sink helper on the control's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_DKaraokeMixerEvents), typeof(_DKaraokeMixerEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DKaraokeMixerEvents_Event
+    {
+        
+        event _DKaraokeMixerEvents_OnPlayingEventHandler OnPlaying;
+        
+        event _DKaraokeMixerEvents_OnCompletedEventHandler OnCompleted;
+        
+        event _DKaraokeMixerEvents_DeviceChangeEventHandler DeviceChange;
+        
+        event _DKaraokeMixerEvents_OnBgRecordingEventHandler OnBgRecording;
+        
+        event _DKaraokeMixerEvents_OnBgRecordingCompletedEventHandler OnBgRecordingCompleted;
+    }
+    
+    /// <summary>
+    /// Coclass interface of the control: `new KaraokeMixer()` creates KaraokeMixerClass.
+    /// </summary>
+    [Guid("A311D14D-9EE5-4132-885B-BA6BAD10C476")]
+    [CoClass(typeof(KaraokeMixerClass))]
+    [ComImport()]
+    public interface KaraokeMixer : _DKaraokeMixer, _DKaraokeMixerEvents_Event
+    {
+    }
 }

@@ -88,6 +88,28 @@ namespace KARAOKEMIXERLib
 		new IEnumerator GetEnumerator();
 	}
 
+	/// <summary>Coclass interfaces: `new WMVProfiles()` and the others create their classes.</summary>
+	[ComImport]
+	[Guid("6C909EE7-DB14-46BD-85B2-7EF8F0327509")]
+	[CoClass(typeof(WMVProfilesClass))]
+	public interface WMVProfiles : IWMVProfiles
+	{
+	}
+
+	[ComImport]
+	[Guid("83D2E15B-6E29-4DFD-A583-881DC326102B")]
+	[CoClass(typeof(AudioDevicesClass))]
+	public interface AudioDevices : IAudioDevices
+	{
+	}
+
+	[ComImport]
+	[Guid("95D56879-42C7-46B8-9401-E89079DE765A")]
+	[CoClass(typeof(AudioInputPinsClass))]
+	public interface AudioInputPins : IAudioInputPins
+	{
+	}
+
 	/// <summary>The coclass AudioDevices</summary>
 	[ComImport]
 	[Guid("4CAF73D2-A129-45D4-8776-391061ABEF72")]

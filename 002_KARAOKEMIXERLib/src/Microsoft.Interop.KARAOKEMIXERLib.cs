@@ -132,6 +132,11 @@ namespace KARAOKEMIXERLib
         /// </summary>
         [DispId(-552)]
         public extern virtual void AboutBox();
+        public extern virtual event _DKaraokeMixerEvents_OnPlayingEventHandler OnPlaying;
+        public extern virtual event _DKaraokeMixerEvents_OnCompletedEventHandler OnCompleted;
+        public extern virtual event _DKaraokeMixerEvents_DeviceChangeEventHandler DeviceChange;
+        public extern virtual event _DKaraokeMixerEvents_OnBgRecordingEventHandler OnBgRecording;
+        public extern virtual event _DKaraokeMixerEvents_OnBgRecordingCompletedEventHandler OnBgRecordingCompleted;
     }
 
     /// <summary>

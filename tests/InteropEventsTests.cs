@@ -16,7 +16,7 @@ public class InteropEventsTests
         events.OnCompleted += () => calls.Add("OnCompleted");
         events.DeviceChange += () => calls.Add("DeviceChange");
 
-        Assert.True(control.PBLoadAudioFile(WaveFiles.Write(2)));
+        Assert.True(WaveFiles.Load(control.PBLoadAudioFile, 2));
         control.PBPlay();
         control.RefreshAudioDevice(0);
 
@@ -34,7 +34,7 @@ public class InteropEventsTests
         events.OnPlaying += removed;
 
         events.OnPlaying -= removed;
-        control.PBLoadAudioFile(WaveFiles.Write(1));
+        WaveFiles.Load(control.PBLoadAudioFile, 1);
         control.PBPlay();
 
         Assert.Equal(new[] { "kept", "OnCompleted" }, calls);
@@ -72,7 +72,7 @@ public class InteropEventsTests
     {
         Program.Events(control).DeviceChange += () => calls.Add("DeviceChange");
 
-        control.PBLoadAudioFile(WaveFiles.Write(1));
+        WaveFiles.Load(control.PBLoadAudioFile, 1);
         control.PBPlay();
         control.RefreshAudioDevice(0);
 

@@ -18,9 +18,9 @@ public class WrapperEventsTests
         mixer.OnBgRecordingCompleted += (sender, e) => calls.Add((sender == mixer) + " OnBgRecordingCompleted");
         mixer.DeviceChange += (sender, e) => calls.Add((sender == mixer) + " DeviceChange");
 
-        control.PBLoadAudioFile(WaveFiles.Write(1));
+        WaveFiles.Load(control.PBLoadAudioFile, 1);
         control.PBPlay();
-        control.MixerLoadBgAudio(WaveFiles.Write(2));
+        WaveFiles.Load(control.MixerLoadBgAudio, 2);
         Assert.True(control.Start());
         control.RefreshAudioDevice(0);
 
@@ -35,9 +35,9 @@ public class WrapperEventsTests
     {
         Program.Wrapper(control);
 
-        control.PBLoadAudioFile(WaveFiles.Write(1));
+        WaveFiles.Load(control.PBLoadAudioFile, 1);
         control.PBPlay();
-        control.MixerLoadBgAudio(WaveFiles.Write(1));
+        WaveFiles.Load(control.MixerLoadBgAudio, 1);
         control.Start();
         control.RefreshAudioDevice(0);
     }

@@ -21,7 +21,7 @@ public static class Program
 
     /// <summary>
     /// AxHost.ConnectionPointCookie's part on Windows: the wrapper's multicaster advised on the
-    /// control's connection point. The AxKaraokeMixer is not shown: Mono cannot create it.
+    /// control's connection point. The AxKaraokeMixer is not shown: Mono's AxHost cannot create its window.
     /// </summary>
     public static AxKaraokeMixer Wrapper(IConnectionPointContainer control)
     {

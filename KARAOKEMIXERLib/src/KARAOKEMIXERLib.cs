@@ -175,7 +175,7 @@ namespace KARAOKEMIXERLib
 		public _DKaraokeMixerEvents_OnBgRecordingEventHandler m_OnBgRecordingDelegate;
 		public _DKaraokeMixerEvents_OnBgRecordingCompletedEventHandler m_OnBgRecordingCompletedDelegate;
 
-		public void OnPlaying  (double a, string b)
+		public void OnPlaying(double iCurrent, string strTime)
 		{
 			// The field is copied into a local first so that a handler removed on another thread
 			// between the null check and the call cannot cause a NullReferenceException.
@@ -184,12 +184,12 @@ namespace KARAOKEMIXERLib
 			// sees an error for an unsubscribed event.
 			if (handler != null)
 				{
-					handler(a, b);
+					handler(iCurrent, strTime);
 					return;
 				}
 		}
 
-		public void OnCompleted  ()
+		public void OnCompleted()
 		{
 			_DKaraokeMixerEvents_OnCompletedEventHandler handler = m_OnCompletedDelegate;
 			if (handler != null)
@@ -199,7 +199,7 @@ namespace KARAOKEMIXERLib
 				}
 		}
 
-		public void DeviceChange  ()
+		public void DeviceChange()
 		{
 			_DKaraokeMixerEvents_DeviceChangeEventHandler handler = m_DeviceChangeDelegate;
 			if (handler != null)
@@ -209,17 +209,17 @@ namespace KARAOKEMIXERLib
 				}
 		}
 
-		public void OnBgRecording  (double a, string b)
+		public void OnBgRecording(double iCurrent, string strTime)
 		{
 			_DKaraokeMixerEvents_OnBgRecordingEventHandler handler = m_OnBgRecordingDelegate;
 			if (handler != null)
 				{
-					handler(a, b);
+					handler(iCurrent, strTime);
 					return;
 				}
 		}
 
-		public void OnBgRecordingCompleted  ()
+		public void OnBgRecordingCompleted()
 		{
 			_DKaraokeMixerEvents_OnBgRecordingCompletedEventHandler handler = m_OnBgRecordingCompletedDelegate;
 			if (handler != null)

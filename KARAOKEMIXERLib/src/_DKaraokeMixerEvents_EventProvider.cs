@@ -14,13 +14,11 @@ namespace KARAOKEMIXERLib {
         private ComTypes.IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            ComTypes.IConnectionPoint tmp;
             // This id selects the event interface whose connection point is requested.
             // Guid(byte[]) reads the sixteen bytes in a fixed layout, so their order is part of
             // the id.
             Guid g = new Guid(new byte[] {0xf1, 0x56, 0x32, 0x83, 0xb6, 0x7e, 0xf2, 0x4f, 0xa3, 0xf2, 0x4a, 0x73, 0x13, 0xf6, 0x22, 0xaa});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             // A new list on every Init, so helpers from an earlier connection are never carried
             // over.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -46,7 +44,7 @@ namespace KARAOKEMIXERLib {
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_OnPlayingDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -64,7 +62,7 @@ namespace KARAOKEMIXERLib {
                         // the others stay null, so the null test skips helpers of other event
                         // kinds.
                         if (((sinkHelper.m_OnPlayingDelegate != null) 
-                                    && (sinkHelper.m_OnPlayingDelegate.Equals(handler) == true))) {
+                                    && sinkHelper.m_OnPlayingDelegate.Equals(handler))) {
                             // The helper leaves the list before Unadvise, so a throwing Unadvise
                             // still leaves it out of the list.
                             this.m_aEventSinkHelpers.RemoveAt(index);
@@ -101,7 +99,7 @@ namespace KARAOKEMIXERLib {
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_OnCompletedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -112,7 +110,7 @@ namespace KARAOKEMIXERLib {
                     for (int index = 0; (index < count); index = (index + 1)) {
                         _DKaraokeMixerEvents_SinkHelper sinkHelper = ((_DKaraokeMixerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_OnCompletedDelegate != null) 
-                                    && (sinkHelper.m_OnCompletedDelegate.Equals(handler) == true))) {
+                                    && sinkHelper.m_OnCompletedDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {
@@ -137,7 +135,7 @@ namespace KARAOKEMIXERLib {
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_DeviceChangeDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -148,7 +146,7 @@ namespace KARAOKEMIXERLib {
                     for (int index = 0; (index < count); index = (index + 1)) {
                         _DKaraokeMixerEvents_SinkHelper sinkHelper = ((_DKaraokeMixerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_DeviceChangeDelegate != null) 
-                                    && (sinkHelper.m_DeviceChangeDelegate.Equals(handler) == true))) {
+                                    && sinkHelper.m_DeviceChangeDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {
@@ -173,7 +171,7 @@ namespace KARAOKEMIXERLib {
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_OnBgRecordingDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -184,7 +182,7 @@ namespace KARAOKEMIXERLib {
                     for (int index = 0; (index < count); index = (index + 1)) {
                         _DKaraokeMixerEvents_SinkHelper sinkHelper = ((_DKaraokeMixerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_OnBgRecordingDelegate != null) 
-                                    && (sinkHelper.m_OnBgRecordingDelegate.Equals(handler) == true))) {
+                                    && sinkHelper.m_OnBgRecordingDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {
@@ -209,7 +207,7 @@ namespace KARAOKEMIXERLib {
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_OnBgRecordingCompletedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -220,7 +218,7 @@ namespace KARAOKEMIXERLib {
                     for (int index = 0; (index < count); index = (index + 1)) {
                         _DKaraokeMixerEvents_SinkHelper sinkHelper = ((_DKaraokeMixerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_OnBgRecordingCompletedDelegate != null) 
-                                    && (sinkHelper.m_OnBgRecordingCompletedDelegate.Equals(handler) == true))) {
+                                    && sinkHelper.m_OnBgRecordingCompletedDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {

@@ -10,7 +10,7 @@ namespace KARAOKEMIXERLib
     /// breaks binding with no compile error.
     /// </summary>
     [ComImport, Guid("EE04C854-5448-45D6-B5D2-1CBBCB83288B"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("KARAOKEMIXERLib._DKaraokeMixerEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
-    public class KaraokeMixerClass : System.Object, KARAOKEMIXERLib._DKaraokeMixer, KaraokeMixer, _DKaraokeMixerEvents_Event
+    public class KaraokeMixerClass : _DKaraokeMixer, KaraokeMixer, _DKaraokeMixerEvents_Event
     {
         [DispId(0x18)]
         public extern virtual void Stop();
@@ -24,7 +24,7 @@ namespace KARAOKEMIXERLib
         public extern virtual string GetInputPinList();
         [DispId(0x1d)][return: MarshalAs(UnmanagedType.BStr)]
         public extern virtual string GetDeviceList();
-        [DispId(30)]
+        [DispId(0x1e)]
         public extern virtual short FindInputPin([In, MarshalAs(UnmanagedType.BStr)] string strInputPinName);
         [DispId(0x1f)]
         public extern virtual short FindAudioDevice([In, MarshalAs(UnmanagedType.BStr)] string strDeviceName);
@@ -44,7 +44,7 @@ namespace KARAOKEMIXERLib
         public extern virtual void SetWaveWndOffset(short iChannel, short iOffsetValue);
         [DispId(0x27)]
         public extern virtual void SetWaveWndColor(short iChannel, [ComAliasName("stdole.OLE_COLOR")] uint clrWave);
-        [DispId(40)]
+        [DispId(0x28)]
         public extern virtual void SetWaveWndBgColor([ComAliasName("stdole.OLE_COLOR")] uint clrBgColor);
         [DispId(0x29)]
         public extern virtual void SetWaveWndOwner(int nOwnerWnd);
@@ -64,7 +64,7 @@ namespace KARAOKEMIXERLib
         public extern virtual double PBGetDuration();
         [DispId(0x31)]
         public extern virtual void PBSetWaveWndDivisor(short iIndex);
-        [DispId(50)]
+        [DispId(0x32)]
         public extern virtual void PBSetWaveWndOffset(short iChannel, short iOffsetValue);
         [DispId(0x33)]
         public extern virtual void PBSetWaveWndBgColor([ComAliasName("stdole.OLE_COLOR")] uint clrBgColor);
@@ -84,7 +84,7 @@ namespace KARAOKEMIXERLib
         public extern virtual void PBSetPos(double iPos);
         [DispId(0x3b)]
         public extern virtual void PBSetSoundVolume(int nNewValue);
-        [DispId(60)]
+        [DispId(0x3c)]
         public extern virtual void MixerEnable(bool bValue);
         [DispId(0x3d)]
         public extern virtual bool MixerLoadBgAudio([In, MarshalAs(UnmanagedType.BStr)] string strAudioFile);
@@ -104,7 +104,7 @@ namespace KARAOKEMIXERLib
         public extern virtual void SetBgAudioWaveWndPopUp(bool bValue);
         [DispId(0x45)]
         public extern virtual void SetBgAudioWaveWndCaption([In, MarshalAs(UnmanagedType.BStr)] string strCaption);
-        [DispId(70)]
+        [DispId(0x46)]
         public extern virtual void SetBgAudioWaveWndStyle(short iStyle);
         /// <summary>
         /// Unlike the other color setters this one returns a short, so the DispId and signature
